@@ -20,7 +20,7 @@ public class ZipUtil
         {
             System.IO.Directory.CreateDirectory(directoryName);
         }
-        using (ZipFile file = new ZipFile())
+        using (ZipFile file = new ZipFile(System.Text.Encoding.UTF8))
         {
             string[] fileNames = files;
             int index = 0;

@@ -10,11 +10,11 @@ public class ZipUtilTests
         string dir = Directory.CreateTempSubdirectory().FullName;
         Directory.CreateDirectory(dir + "/b");
         File.WriteAllText(dir + "/1.txt", "1");
-        File.WriteAllText(dir + "/b/2.txt", "2");
-        ZipUtil.Zip(dir + "/new/z.zip", dir + "/1.txt", dir + "/b/2.txt");
+        File.WriteAllText(dir + "/b/ж.txt", "2");
+        ZipUtil.Zip(dir + "/new/z.zip", dir + "/1.txt", dir + "/b/ж.txt");
         using (ZipFile file = ZipFile.Read(dir + "/new/z.zip"))
         {
-            Assert.Equal(new[] { "1.txt", "2.txt" }, file.EntryFileNames);
+            Assert.Equal(new[] { "1.txt", "ж.txt" }, file.EntryFileNames);
         }
         // A bare file name lands in the current folder.
         Directory.SetCurrentDirectory(dir);
